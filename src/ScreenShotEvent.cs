@@ -1,0 +1,14 @@
+using UnityEngine;
+
+
+public class ScreenShotEvent : MonoBehaviour
+{
+	void Start ()
+	{       
+	}
+
+	void Update ()
+	{
+
+	}
+} // ScreenShotEvent

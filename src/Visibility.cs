@@ -1,0 +1,12 @@
+using UnityEngine;
+
+public class Visibility : MonoBehaviour {
+
+    float dist;
+    void OnEnable()
+    {
+        
+
+    }
+
+}
