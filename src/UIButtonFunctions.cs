@@ -25,6 +25,7 @@ public class UIButtonFunctions : MonoBehaviour
         if (optionshowinng == true)
         {
             EventsManager.OptionMenuHide();
+            optionshowinng = false;
         }
         GameManager.instance.onstart = false;
     }
@@ -123,16 +124,14 @@ public class UIButtonFunctions : MonoBehaviour
 
     public void OnOptionClick()
     {
-        // This method only ever sets the flag to false. The second check reads the flag after the
-        // show event has run, so a handler that sets it true at once would make the same click
-        // hide the menu again.
+        // Each click shows the menu if it is hidden, else hides it.
         if (optionshowinng == false)
         {
 
             EventsManager.OptionMenuShow();
+            optionshowinng = true;
         }
-
-        if (optionshowinng)
+        else
         {
             EventsManager.OptionMenuHide();
             optionshowinng = false;

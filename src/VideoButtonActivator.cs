@@ -21,12 +21,13 @@ public class VideoButtonActivator : MonoBehaviour
         {
 
             anim.SetTrigger("IN");
+            visible = true;
         }
     }
 
     public void Hide()
     {
-        // Nothing in this class sets visible to true, so Hide acts only after another script does.
+        // visible is set when AdAvailable slides the button in, so Hide acts only on a shown button.
         if (visible) 
         { 
             visible = false;

@@ -70,7 +70,7 @@ public class WaterObjectAnim : MonoBehaviour
     {
         if (coll.gameObject.tag == "Player")
         {
-            
+            Animate();
         }
 
     }
