@@ -9,27 +9,23 @@ using UnityEngine.UI;
 /// </summary>
 public static class Program
 {
-    static GameObject giftWindow;
-    static GameObject player;
-    static UIButtonFunctions buttons;
-
     public static void Main()
     {
-        Engine.Scene(0, BuildSplash);
-        Engine.Scene(1, BuildGame);
+        Engine.Scene(0, Scenes.BuildSplash);
+        Engine.Scene(1, Scenes.BuildGame);
         Application.LoadLevel(0);
         for (int i = 0; i < 500 && Application.loadedLevel == 0; i++)
         {
             Engine.Frame(0.02f);
-            if (giftWindow.activeSelf)
+            if (Scenes.giftWindow.activeSelf)
             {
                 Debug.Log("Gift window open: pressing the gift button");
-                buttons.GiftWindowButton();
+                Scenes.buttons.GiftWindowButton();
             }
         }
         Engine.Frame(0.02f);
         Debug.Log("Pressing Play");
-        buttons.PlayButton();
+        Scenes.buttons.PlayButton();
         for (int hop = 0; hop < 3; hop++)
         {
             Vector3 at = new Vector3(640f, 360f, 0f);
@@ -38,7 +34,7 @@ public static class Program
             Engine.ReleaseMouse(at);
             Engine.Frame(0.02f);
         }
-        for (int i = 0; i < 1000 && player.activeSelf; i++)
+        for (int i = 0; i < 1000 && Scenes.player.activeSelf; i++)
         {
             Engine.Frame(0.02f);
         }
@@ -46,8 +42,16 @@ public static class Program
         Console.WriteLine("Coins: " + PlayerPrefs.GetInt("Coin"));
         Console.WriteLine("Top score: " + PlayerPrefs.GetInt("TopScore"));
     }
+}
 
-    static GameObject Make(string name, Vector3 position, bool active = true, GameObject parent = null)
+/// <summary>The two scenes, laid out as the engine's scene files would.</summary>
+public static class Scenes
+{
+    public static GameObject giftWindow, player, weight;
+    public static CameraFollow camera;
+    public static UIButtonFunctions buttons;
+
+    public static GameObject Make(string name, Vector3 position, bool active = true, GameObject parent = null)
     {
         GameObject o = new GameObject(name);
         o.SetActive(active);
@@ -56,7 +60,7 @@ public static class Program
         return o;
     }
 
-    static void BuildSplash()
+    public static void BuildSplash()
     {
         Make("EventsManager", new Vector3()).AddComponent<EventsManager>();
         Make("NotificationManager", new Vector3()).AddComponent<NotificationManager>();
@@ -67,7 +71,7 @@ public static class Program
         buttons = Make("Buttons", new Vector3()).AddComponent<UIButtonFunctions>();
     }
 
-    static void BuildGame()
+    public static void BuildGame()
     {
         PlayerPrefs.SetString("Zombie", "Zombie Green");
         Make("EventsManager", new Vector3()).AddComponent<EventsManager>();
@@ -105,17 +109,17 @@ public static class Program
         player.AddComponent<CharacterToPlay>().Zombie = new[] { zombie };
         player.SetActive(true);
 
-        GameObject weight = Make("Weight", new Vector3(0f, 6f, 0f), false);
+        weight = Make("Weight", new Vector3(0f, 6f, 0f), false);
         weight.AddComponent<Collider>();
         weight.AddComponent<Rigidbody>();
         weight.AddComponent<Weight>().player = player;
 
-        GameObject camera = Make("Main Camera", new Vector3(-3f, 6f, -3f));
-        camera.tag = "MainCamera";
-        camera.AddComponent<Camera>();
-        CameraFollow follow = camera.AddComponent<CameraFollow>();
-        follow.target = player.transform;
-        follow.weight = weight;
+        GameObject eye = Make("Main Camera", new Vector3(-3f, 6f, -3f));
+        eye.tag = "MainCamera";
+        eye.AddComponent<Camera>();
+        camera = eye.AddComponent<CameraFollow>();
+        camera.target = player.transform;
+        camera.weight = weight;
         Make("Touch", new Vector3()).AddComponent<MyTouch>();
 
         GameObject car = Make("Car", new Vector3(), false);

@@ -126,7 +126,11 @@ namespace UnityEngine
             {
                 if (o.transform.parent == null && o.activeSelf) Activate(o, false);
             }
-            foreach (GameObject o in objects) o.destroyed = true;
+            foreach (GameObject o in objects)
+            {
+                o.active = false;
+                o.destroyed = true;
+            }
             objects.Clear();
             routines.Clear();
             invokes.Clear();
