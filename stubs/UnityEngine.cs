@@ -116,7 +116,8 @@ namespace UnityEngine
             r.endOfFrame = r.body.Current is WaitForEndOfFrame;
             WaitForSeconds wait = r.body.Current as WaitForSeconds;
             r.at = now + (wait != null ? wait.seconds : 0f);
-            if (!routines.Contains(r)) routines.Add(r);
+            // A routine whose object went inactive or was destroyed meanwhile is stopped.
+            if (!routines.Contains(r) && r.owner.gameObject.activeInHierarchy) routines.Add(r);
         }
 
         /// <summary>Destroys every object of the current scene, then builds the level's scene.</summary>
