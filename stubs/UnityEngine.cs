@@ -197,25 +197,24 @@ namespace UnityEngine
                     foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
                     {
                         object value = f.GetValue(c);
-                        Object target;
-                        if (value is Object && map.TryGetValue((Object)value, out target))
-                        {
-                            f.SetValue(c, target);
-                        }
-                        else if (value is Object[])
+                        if (value is Object[])
                         {
                             Array items = (Array)((Array)value).Clone();
-                            for (int i = 0; i < items.Length; i++)
-                            {
-                                if (items.GetValue(i) is Object && map.TryGetValue((Object)items.GetValue(i), out target)) items.SetValue(target, i);
-                            }
-                            f.SetValue(c, items);
+                            for (int i = 0; i < items.Length; i++) items.SetValue(Remap(items.GetValue(i), map), i);
+                            value = items;
                         }
+                        f.SetValue(c, Remap(value, map));
                     }
                 }
             }
             if (copy.activeSelf) Engine.Activate(copy, true);
             return copy;
+        }
+
+        static object Remap(object value, Dictionary<Object, Object> map)
+        {
+            Object target;
+            return value is Object && map.TryGetValue((Object)value, out target) ? target : value;
         }
 
         static GameObject Copy(GameObject original, Transform parent, Dictionary<Object, Object> map)

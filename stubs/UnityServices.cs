@@ -179,9 +179,10 @@ namespace UnityEngine
                 {
                     Collider a = colliders[i], b = colliders[j];
                     bool touch = a.Overlaps(b);
-                    if (touch == (touching.Contains((a, b)) || touching.Contains((b, a)))) continue;
+                    // Colliders come in the objects' creation order, so a pair is always (a, b).
+                    if (touch == touching.Contains((a, b))) continue;
                     if (touch) touching.Add((a, b));
-                    else touching.RemoveWhere(pair => pair == (a, b) || pair == (b, a));
+                    else touching.Remove((a, b));
                     if (a.isTrigger || b.isTrigger)
                     {
                         a.gameObject.SendMessage(touch ? "OnTriggerEnter" : "OnTriggerExit", b);
