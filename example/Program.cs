@@ -13,6 +13,8 @@ public static class Program
     {
         Engine.Scene(0, Scenes.BuildSplash);
         Engine.Scene(1, Scenes.BuildGame);
+        // The character a player saved earlier; nothing in the game's scripts saves one.
+        PlayerPrefs.SetString("Zombie", "Zombie Green");
         Application.LoadLevel(0);
         for (int i = 0; i < 500 && Application.loadedLevel == 0; i++)
         {
@@ -73,7 +75,6 @@ public static class Scenes
 
     public static void BuildGame()
     {
-        PlayerPrefs.SetString("Zombie", "Zombie Green");
         Make("EventsManager", new Vector3()).AddComponent<EventsManager>();
         Make("GameManager", new Vector3()).AddComponent<GameManager>();
         GameObject video = Make("VideoButton", new Vector3());

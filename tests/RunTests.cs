@@ -54,6 +54,7 @@ public class RunTests : GameTest
     [Fact]
     public void TapsAndSwipesHopThePlayerAndNewRowsScore()
     {
+        PlayerPrefs.SetString("Zombie", "Zombie Green");
         Scenes.BuildGame();
         Engine.Frame(0.02f);
         Tap();
@@ -75,6 +76,22 @@ public class RunTests : GameTest
         Scenes.buttons.Pause();
         Tap();
         Assert.Equal(2f, Scenes.player.transform.position.x);
+    }
+
+    [Fact]
+    public void TheLevelShowsTheSavedCharacterAndLeavesTheKeyAsSaved()
+    {
+        Scenes.BuildGame();
+        Engine.Frame(0.02f);
+        Assert.False(Scenes.player.GetComponent<CharacterToPlay>().Zombie[0].activeSelf);
+        Assert.Equal("", PlayerPrefs.GetString("Zombie"));
+
+        PlayerPrefs.SetString("Zombie", "Zombie Green");
+        Engine.Scene(1, Scenes.BuildGame);
+        Application.LoadLevel(1);
+        Engine.Frame(0.02f);
+        Assert.True(Scenes.player.GetComponent<CharacterToPlay>().Zombie[0].activeSelf);
+        Assert.Equal("Zombie Green", PlayerPrefs.GetString("Zombie"));
     }
 
     [Fact]
