@@ -11,8 +11,8 @@ public class AnimEvent : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 
-        // Runs every frame, so the jump flag is forced back to false each frame.
-        OnGround();
+        // The jump flag is left to the jump clip's OnGround event, so a hop is not cleared
+        // before the Animator sees it.
         InAir();
 	}
     public void OnGround()

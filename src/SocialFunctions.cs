@@ -37,6 +37,18 @@ public class SocialFunctions : MonoBehaviour {
 		
 	}
 
+	void OnDestroy()
+	{
+		// The plug-in's events are static, so Awake's handlers are removed with this object.
+		SPFacebook.OnInitCompleteAction -= OnInit;
+		SPFacebook.OnFocusChangedAction -= OnFocusChanged;
+		SPFacebook.OnAuthCompleteAction -= OnAuth;
+		SPFacebook.OnAppRequestCompleteAction -= OnAppRequestCompleteAction;
+		SPFacebook.OnLogOut -= OnLogOut;
+		SPFacebook.OnPostingCompleteAction -= OnPost;
+		SPFacebook.OnUserDataRequestCompleteAction -= OnUserDataLoaded;
+	}
+
 	void FixedUpdate(){
 		// Clearing authenticated makes the user data request run once, not every physics step. The
 		// username is built once, after user info arrives.
@@ -100,8 +112,8 @@ public class SocialFunctions : MonoBehaviour {
 	{
 		if (res.IsSucceeded)
 		{
-			// fbshare is checked first. A share pays 20 coins and marks FBShare, so 100 coins
-			// become 120. An incentive pays 15 and clears its flag.
+			// fbshare is checked first. A share pays 20 coins, marks FBShare and clears its
+			// flag, so 100 coins become 120. An incentive pays 15 and clears its flag.
 			if(fbshare)
 			{
 			    if (PlayerPrefs.GetString("Sound") == "Enabled")
@@ -110,6 +122,7 @@ public class SocialFunctions : MonoBehaviour {
 				coin += 20;
 				PlayerPrefs.SetInt("Coin", coin);
 				PlayerPrefs.SetString("FBShare", "Shared");
+				fbshare = false;
 			}
 			else if (fbincentive)
 			{

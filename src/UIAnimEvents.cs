@@ -173,9 +173,9 @@ public class UIAnimEvents : MonoBehaviour
 	
     void OnScreenShot()
     {
-        // This branch runs only when both checks are false. If either support check is true, the
-        // else branch runs instead.
-        if (!Everyplay.IsSupported() && !Everyplay.IsRecordingSupported())
+        // This branch runs unless both the service and recording are supported, the same split
+        // as the game-over event, so the buttons shown at game over are the ones that animate.
+        if (!(Everyplay.IsSupported() && Everyplay.IsRecordingSupported()))
         {
             // Without replay support, the "2" buttons and the game-button label animate. The
             // replay-aware Restart, Home, FBShare and ReplayElements stay still.
@@ -289,61 +289,104 @@ public class UIAnimEvents : MonoBehaviour
 
 	void  OnDisable()
     {
-        // Only these handlers are removed on disable. Any subscription added in OnEnable but not
-        // removed here keeps firing on this component while it is disabled.
+        // Removes each handler that OnEnable added for this name, so none stays on the static
+        // events once the object is disabled or destroyed.
         switch (gameObject.name)
         {
             case "BackGround":
                 EventsManager.OnSceneStart -= OnStartLevel;
+                EventsManager.OnHomeScreen -= OnHomeScreen;
+                EventsManager.OnHomeScreen2 -= OnHomeScreen2;
+                EventsManager.OnNonHome -= NonHome;
                 break;
 
 
             case "CrossText":
-
+                EventsManager.OnSceneStart -= OnStartLevel;
+                EventsManager.OnHomeScreen -= OnHomeScreen;
+                EventsManager.OnHomeScreen2 -= OnHomeScreen2;
+                EventsManager.OnNonHome -= NonHome;
                 break;
 
             case "Road":
-              
+                EventsManager.OnSceneStart -= OnStartLevel;
+                EventsManager.OnHomeScreen -= OnHomeScreen;
+                EventsManager.OnHomeScreen2 -= OnHomeScreen2;
+                EventsManager.OnNonHome -= NonHome;
                 break;
 
             case "MenuPanel":
                 EventsManager.OnSceneStart -= OnStartLevel;
+                EventsManager.OnPlayGame -= OnPlayGame;
                 EventsManager.OnReload -= OnReload;
                 EventsManager.OnNonEveryGone -= NonEveryGone;
 
                 break;
             case "BackLabel":
                 EventsManager.OnGameOver -= OnGameOver;            
+                EventsManager.OnHomeScreen -= OnHomeScreen;
+                EventsManager.OnReload -= OnReload;
+                EventsManager.OnNonEveryGone -= NonEveryGone;
+                EventsManager.OnNonEveryPlayGover -= NonEveryplayOver;
+                EventsManager.OnNonHome -= NonHome;
+                EventsManager.OnScreenShot -= OnScreenShot;
+                EventsManager.OnScreenShotTaken -= OnScreenShotTaken;
                 break;
 
            
 
-            case "VideoButton":
+            case "VideoButtonArea":
                 EventsManager.OnGameOver -= OnGameOver;
+                EventsManager.OnHomeScreen -= OnHomeScreen;
+                EventsManager.OnReload -= OnReload;
+                EventsManager.OnNonHome -= NonHome;
+                EventsManager.OnNonEveryGone -= NonEveryGone;
+                EventsManager.OnNonEveryPlayGover -= NonEveryplayOver;
+                EventsManager.OnScreenShot -= OnScreenShot;
+                EventsManager.OnScreenShotTaken -= OnScreenShotTaken;
                 break;
 
             case "VideoAdText":
                 EventsManager.OnGameOver -= OnGameOver;
+                EventsManager.OnHomeScreen -= OnHomeScreen;
+                EventsManager.OnReload -= OnReload;
+                EventsManager.OnNonEveryGone -= NonEveryGone;
+                EventsManager.OnNonEveryPlayGover -= NonEveryplayOver;
+                EventsManager.OnNonHome -= NonHome;
+                EventsManager.OnScreenShot -= OnScreenShot;
+                EventsManager.OnScreenShotTaken -= OnScreenShotTaken;
                 break;
 
             case "GameButtonsBackLabel":
                 EventsManager.OnNonEveryPlayGover -= NonEveryplayOver;
                 EventsManager.OnNonEveryGone -= NonEveryGone;
+                EventsManager.OnNonHome -= NonHome;
+                EventsManager.OnScreenShot -= OnScreenShot;
+                EventsManager.OnScreenShotTaken -= OnScreenShotTaken;
                 break;
 
             case "Restart":
                 EventsManager.OnGameOver -= OnGameOver;
                 EventsManager.OnHomeScreen -= OnHomeScreen;
+                EventsManager.OnReload -= OnReload;
+                EventsManager.OnScreenShot -= OnScreenShot;
+                EventsManager.OnScreenShotTaken -= OnScreenShotTaken;
                 break;
 
             case "Home":
                 EventsManager.OnGameOver -= OnGameOver;
                 EventsManager.OnHomeScreen -= OnHomeScreen;
+                EventsManager.OnReload -= OnReload;
+                EventsManager.OnScreenShot -= OnScreenShot;
+                EventsManager.OnScreenShotTaken -= OnScreenShotTaken;
                 break;
 
             case "FBShare":
                 EventsManager.OnGameOver -= OnGameOver;
                 EventsManager.OnHomeScreen -= OnHomeScreen;
+                EventsManager.OnReload -= OnReload;
+                EventsManager.OnScreenShot -= OnScreenShot;
+                EventsManager.OnScreenShotTaken -= OnScreenShotTaken;
                 break;
 
             case "OptionMenuPanel":
@@ -355,20 +398,37 @@ public class UIAnimEvents : MonoBehaviour
                 EventsManager.OnGameOver -= EveryPlayOnGameOver;
                 EventsManager.OnHomeScreen -= EveryPlayOnHomeScreen;
                 EventsManager.OnReload -= EveryPlayOnHomeScreen;
+                EventsManager.OnScreenShot -= OnScreenShot;
+                EventsManager.OnScreenShotTaken -= OnScreenShotTaken;
                 break;
             case "Home2":
                 EventsManager.OnNonEveryPlayGover -= NonEveryplayOver;
                 EventsManager.OnNonEveryGone -= NonEveryGone;
+                EventsManager.OnNonHome -= NonHome;
+                EventsManager.OnScreenShot -= OnScreenShot;
+                EventsManager.OnScreenShotTaken -= OnScreenShotTaken;
                 break;
 
             case "Restart2":
                 EventsManager.OnNonEveryPlayGover -= NonEveryplayOver;
                 EventsManager.OnNonEveryGone -= NonEveryGone;
+                EventsManager.OnNonHome -= NonHome;
+                EventsManager.OnScreenShot -= OnScreenShot;
+                EventsManager.OnScreenShotTaken -= OnScreenShotTaken;
                 break;
 
             case "FBShare2":
                 EventsManager.OnNonEveryPlayGover -= NonEveryplayOver;
                 EventsManager.OnNonEveryGone -= NonEveryGone;
+                EventsManager.OnNonHome -= NonHome;
+                EventsManager.OnScreenShot -= OnScreenShot;
+                EventsManager.OnScreenShotTaken -= OnScreenShotTaken;
+                break;
+
+
+            case "ScreenShot":
+                EventsManager.OnScreenShot -= OnScreenShot;
+                EventsManager.OnScreenShotTaken -= OnScreenShotTaken;
                 break;
         }
     }
@@ -399,7 +459,7 @@ void OnScreenShotTaken()
 {
         // This mirrors OnScreenShot with trigger and trigger2 swapped. Each element reverses the
         // animation it played when the screenshot started, under the same support split.
-        if (!Everyplay.IsSupported() && !Everyplay.IsRecordingSupported())
+        if (!(Everyplay.IsSupported() && Everyplay.IsRecordingSupported()))
         {
             switch (gameObject.name)
             {

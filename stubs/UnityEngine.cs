@@ -120,7 +120,7 @@ namespace UnityEngine
             if (!routines.Contains(r) && r.owner.gameObject.activeInHierarchy) routines.Add(r);
         }
 
-        /// <summary>Destroys every object of the current scene, then builds the level's scene.</summary>
+        /// <summary>Destroys every object of the current scene (OnDisable, then OnDestroy), then builds the level's scene.</summary>
         internal static void Load(int level)
         {
             foreach (GameObject o in objects.ToList())
@@ -129,6 +129,7 @@ namespace UnityEngine
             }
             foreach (GameObject o in objects)
             {
+                foreach (Component c in o.components.Where(c => c.awoken)) c.Send("OnDestroy");
                 o.active = false;
                 o.destroyed = true;
             }

@@ -63,6 +63,8 @@ public class RunTests : GameTest
         Scenes.buttons.PlayButton();
         Tap();
         Assert.True(Scenes.player.GetComponentInChildren<Animator>().bools["jump"]);
+        Engine.Frame(0.02f);
+        Assert.True(Scenes.player.GetComponentInChildren<Animator>().bools["jump"]);
         Swipe(0f, -100f);
         Tap();
         Tap();
@@ -210,6 +212,7 @@ public class RunTests : GameTest
         Assert.False(GameManager.instance.pause);
         Assert.False(paused.activeSelf);
         Assert.Equal(new[] { "In", "Out" }, background.triggers);
+        Animator[] panels = new[] { "CrossText", "Road", "MenuPanel", "BackLabel", "VideoButtonArea", "VideoAdText", "GameButtonsBackLabel", "Restart", "Home", "FBShare", "OptionMenuPanel", "ReplayElements", "Home2", "Restart2", "FBShare2", "ScreenShot" }.Select(Panel).ToArray();
 
         bool reloaded = false;
         Engine.Scene(1, () => reloaded = true);
@@ -218,6 +221,13 @@ public class RunTests : GameTest
         Assert.False(reloaded);
         Run(0.2f);
         Assert.True(reloaded);
+        // The reloaded panels listen no more: no event reaches them.
+        foreach (System.Action raise in new System.Action[] { EventsManager.SceneStartCall, EventsManager.GameOverCall, EventsManager.ScenePlayCall, EventsManager.HomeScreenCall, EventsManager.HomeScreenCall2, EventsManager.ReloadCall, EventsManager.OptionMenuShow, EventsManager.OptionMenuHide, EventsManager.NonEveyPlayGameOver, EventsManager.NonEveyPlay, EventsManager.NonEveryPlayHome, EventsManager.TakeScreenShot, EventsManager.ScreenShotTaken })
+        {
+            raise();
+        }
+        Assert.Equal(new[] { "In", "Out" }, background.triggers);
+        Assert.All(panels, panel => Assert.Empty(panel.triggers));
     }
 
     [Fact]

@@ -42,6 +42,10 @@ public class ServiceTests : GameTest
         Assert.Equal(120, PlayerPrefs.GetInt("Coin"));
         Assert.False(share.interactable);
         Assert.True(like.interactable);
+        Everyplay.supported = true;
+        social.Post();
+        Assert.Equal(120, PlayerPrefs.GetInt("Coin"));
+        Everyplay.supported = false;
         social.LikePage();
         Engine.Frame(0.02f);
         Assert.Equal(140, PlayerPrefs.GetInt("Coin"));
@@ -64,6 +68,11 @@ public class ServiceTests : GameTest
         Assert.Equal(0f, Time.timeScale);
         facebook.ChangeFocus(true);
         Assert.Equal(1f, Time.timeScale);
+
+        Application.LoadLevel(1);
+        Make("Social").AddComponent<SocialFunctions>();
+        facebook.ChangeFocus(true);
+        Assert.Equal(2, Count(log.ToString(), "FB OnFocusChanged: True"));
     }
 
     [Fact]
