@@ -1,12 +1,9 @@
 using UnityEngine;
-using System.Collections.Generic;
 /// <summary>
 /// The collider for the car and obstacle such as train, vehicle,WoodPlank, Tank ect...
 /// </summary>
 public class ColliderEnter : MonoBehaviour
 {
-	static Dictionary<string,int> st;
-
 	
 	/// <summary>
 	/// Listed obstacle tags are deactivated on touching this trigger; other tags are ignored.

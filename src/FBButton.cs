@@ -1,14 +1,11 @@
 using UnityEngine;
 using UnityEngine.UI;
-using System.Security.Cryptography;
-using System.Collections.Generic;
 
 
 public class FBButton : MonoBehaviour
 {
     private Button btn;
 
-    private static Dictionary<string, int> rx;
     void Awake()
     {
         btn = this.GetComponent<Button>();

@@ -1,6 +1,5 @@
 using UnityEngine;
 using UnityEngine.UI;
-using System.Collections.Generic;
 
 public class Score : MonoBehaviour
 {
@@ -18,8 +17,6 @@ public class Score : MonoBehaviour
 	/// disabled.
 	/// </summary>
 	public static int points;
-
-	static Dictionary<string,int> ss;
 
 	void Awake () 
 	{

@@ -1,7 +1,6 @@
 using UnityEngine;
 using System.Collections;
 using UnityEngine.UI;
-using System.Collections.Generic;
 
 /// <summary>
 /// Links SPFacebook events to the UI and coin rewards. Static flags set by callbacks are polled in
@@ -169,7 +168,6 @@ public class SocialFunctions : MonoBehaviour {
 		}
 	}
 
-	private static Dictionary<string, int> su;
 	public Texture2D screenshot;
 
 	/// <summary>
