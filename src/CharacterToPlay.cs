@@ -14,7 +14,6 @@ public class CharacterToPlay : MonoBehaviour
 
 	public void CharacterSetUp()
 	{
-		int childCount = base.transform.childCount;
 		// Hides every character so that only the one chosen later is shown.
 		for (int i = 0; i < this.Zombie.Length; i++)
 		{
@@ -26,8 +25,8 @@ public class CharacterToPlay : MonoBehaviour
 	{
 		// The array order does not follow this list, so check the index for each name. An empty or
 		// unknown name activates no character.
-		string @string = PlayerPrefs.GetString("Zombie");
-		switch (@string)
+		string character = PlayerPrefs.GetString("Zombie");
+		switch (character)
 		{
 		case "Zombie Green":
 			this.Zombie[0].SetActive(true);

@@ -27,10 +27,10 @@ public class CoinAnim : MonoBehaviour
 	{
 		// Records the height where the coin landed. Making it kinematic keeps it there.
 		this.ypos = base.transform.position.y;
-		Rigidbody component = base.GetComponent<Rigidbody>();
-		if (!component.isKinematic)
+		Rigidbody rb = base.GetComponent<Rigidbody>();
+		if (!rb.isKinematic)
 		{
-			component.isKinematic = true;
+			rb.isKinematic = true;
 		}
 	}
 
@@ -40,13 +40,13 @@ public class CoinAnim : MonoBehaviour
 		{
 			// The total is kept in PlayerPrefs as read, add one, write. The sound plays only when
 			// Sound is "Enabled".
-			int @int = PlayerPrefs.GetInt("Coin");
-			@int++;
+			int coins = PlayerPrefs.GetInt("Coin");
+			coins++;
 			if (PlayerPrefs.GetString("Sound") == "Enabled")
 			{
 				AudioController.Play("Coin");
 			}
-			PlayerPrefs.SetInt("Coin", @int);
+			PlayerPrefs.SetInt("Coin", coins);
 			base.gameObject.SetActive(false);
 		}
 	}

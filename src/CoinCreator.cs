@@ -21,10 +21,10 @@ public class CoinCreator : MonoBehaviour
 	{
 		// The upper bound of the int Random.Range is exclusive, so any child can be picked.
 		// Exactly one coin spawns, from the "Items" pool.
-		Transform transform = this.coininstantiator[UnityEngine.Random.Range(0, this.coininstantiator.Length)].transform;
-		Transform transform2 = PoolManager.Pools["Items"].Spawn(this.coinprefab);
-		transform2.position = transform.position;
-		transform2.rotation = transform.rotation;
+		Transform point = this.coininstantiator[UnityEngine.Random.Range(0, this.coininstantiator.Length)].transform;
+		Transform coin = PoolManager.Pools["Items"].Spawn(this.coinprefab);
+		coin.position = point.position;
+		coin.rotation = point.rotation;
 	}
 
 	public GameObject[] coininstantiator;

@@ -11,8 +11,8 @@ public class DisappearLane : MonoBehaviour
 	{
 		// Distance is measured in any direction. Once the lane is hidden, its Update stops, so it
 		// never comes back on its own.
-		float num = Vector3.Distance(Camera.main.transform.position, base.transform.position);
-		if (num > 50f)
+		float distance = Vector3.Distance(Camera.main.transform.position, base.transform.position);
+		if (distance > 50f)
 		{
 			base.gameObject.SetActive(false);
 		}

@@ -60,10 +60,10 @@ public class VehicleInstantiatorScript : MonoBehaviour
 
         rand = Random.Range(0, vehicles.Length);
         // poolname must name an existing pool, and vehicles must not be empty.
-        Transform ship = PathologicalGames.PoolManager.Pools[poolname].Spawn(vehicles[rand]);
-        ship.position = this.transform.position;
-        ship.rotation = this.transform.rotation;
-        DirectionChanger(ship);
+        Transform vehicle = PathologicalGames.PoolManager.Pools[poolname].Spawn(vehicles[rand]);
+        vehicle.position = this.transform.position;
+        vehicle.rotation = this.transform.rotation;
+        DirectionChanger(vehicle);
     }
 
     /// <summary>
