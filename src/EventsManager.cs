@@ -25,7 +25,7 @@ public class EventsManager : MonoBehaviour
     public static event CoinGift OnCoinGift;
     public static event OptionShow OnOption;
     public static event OptionHide OnOptionHide;
-    public static event NonEneryPlayerGover OnNonEveryPlayGover;
+    public static event NonEveryPlayGover OnNonEveryPlayGover;
     public static event NonEveryGone OnNonEveryGone;
     public static event NonEveryHome OnNonHome;
     public static event ScreenShot OnScreenShot;
@@ -109,7 +109,7 @@ public class EventsManager : MonoBehaviour
         }
     }
     
-    public static void NonEveyPlayGameOver()
+    public static void NonEveryPlayGameOver()
     {
         if (OnNonEveryPlayGover != null)
         {
@@ -117,7 +117,7 @@ public class EventsManager : MonoBehaviour
         }
     }
     
-    public static void NonEveyPlay()
+    public static void NonEveryPlay()
     {
         if (OnNonEveryGone != null)
         {
@@ -168,7 +168,7 @@ public class EventsManager : MonoBehaviour
 
     public delegate void OptionHide();
 
-    public delegate void NonEneryPlayerGover();
+    public delegate void NonEveryPlayGover();
 
     public delegate void NonEveryGone();
 

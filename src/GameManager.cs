@@ -69,7 +69,7 @@ public class GameManager : MonoBehaviour
         }
         else
         {
-            EventsManager.NonEveyPlayGameOver();
+            EventsManager.NonEveryPlayGameOver();
         }
     }
 }

@@ -101,7 +101,7 @@ public class UIButtonFunctions : MonoBehaviour
         {
             Score.points = 0;
             GameManager.instance.bannertop = false;
-                EventsManager.NonEveyPlay();
+                EventsManager.NonEveryPlay();
                 PlayerController.instance.ActivatePlayer();
                  CameraFollow.instance.ActivateCamera();
         }

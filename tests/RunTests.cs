@@ -222,7 +222,7 @@ public class RunTests : GameTest
         Run(0.2f);
         Assert.True(reloaded);
         // The reloaded panels listen no more: no event reaches them.
-        foreach (System.Action raise in new System.Action[] { EventsManager.SceneStartCall, EventsManager.GameOverCall, EventsManager.ScenePlayCall, EventsManager.HomeScreenCall, EventsManager.HomeScreenCall2, EventsManager.ReloadCall, EventsManager.OptionMenuShow, EventsManager.OptionMenuHide, EventsManager.NonEveyPlayGameOver, EventsManager.NonEveyPlay, EventsManager.NonEveryPlayHome, EventsManager.TakeScreenShot, EventsManager.ScreenShotTaken })
+        foreach (System.Action raise in new System.Action[] { EventsManager.SceneStartCall, EventsManager.GameOverCall, EventsManager.ScenePlayCall, EventsManager.HomeScreenCall, EventsManager.HomeScreenCall2, EventsManager.ReloadCall, EventsManager.OptionMenuShow, EventsManager.OptionMenuHide, EventsManager.NonEveryPlayGameOver, EventsManager.NonEveryPlay, EventsManager.NonEveryPlayHome, EventsManager.TakeScreenShot, EventsManager.ScreenShotTaken })
         {
             raise();
         }
